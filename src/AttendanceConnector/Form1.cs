@@ -199,7 +199,7 @@ namespace AttendanceConnector
             }
             else if (GlobalConstants.deviceModel == "C")
             {
-                _ = await AttendanceClass.funcGetGeneralLogDataModelC(false);
+                await AttendanceClass.funcGetGeneralLogDataModelC(false);
             }
             else
             {

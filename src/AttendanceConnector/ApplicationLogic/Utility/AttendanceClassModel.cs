@@ -135,6 +135,18 @@ namespace AttendanceConnector.ApplicationLogic.Utility
         }
     }; 
 
+    /// <summary>
+    /// The start and end of one shift, 12 bytes in all.
+    /// </summary>
+    internal struct SHIFT_TIME_SLOT
+    {
+        public short StartHour;
+        public short StartMinute;
+        public short EndHour;
+        public short EndMinute;
+        public int Reserved;
+    }
+
     internal struct POST_SHIFT_INFO
     {
         public int Size;             //size of the structure
