@@ -81,8 +81,8 @@ namespace AttendanceConnector
 				int nMachineNo = 0;
                 if (GlobalConstants.deviceModel == "A")
                 {
-                    AttendanceClassModelB.FK_DisConnect(AttendanceClassModelB.nCommHandleIndex);
-                    AttendanceClassModelB.FK_EnableDevice(AttendanceClassModelB.nCommHandleIndex, 1);
+                    AttendanceClassModelB.FK_DisConnect(AttendanceClass.gnCommHandleIndex);
+                    AttendanceClass.FK_EnableDevice(AttendanceClass.gnCommHandleIndex, 1);
                     AttendanceClass.gnCommHandleIndex = AttendanceClass.FK_ConnectNet(nRet, DeviceIP, nNetPort, nNetTimeout, nMachineNo, nNetPassword, deviceLic);
 
                     // Only a positive handle counts as connected. Zero or a negative value is
@@ -247,7 +247,7 @@ namespace AttendanceConnector
             AttendanceClassModelC.axCZKEM1.EnableDevice(AttendanceClassModelC.iMachineNumber, false);
 
             //Basic Parameters
-            bool result;
+            bool result = true;
             int role;
 
             var api = Properties.Settings.Default.ApiLink;
@@ -298,7 +298,8 @@ namespace AttendanceConnector
                         result = AttendanceClassModelC.axCZKEM1.SSR_SetUserInfo(AttendanceClassModelC.iMachineNumber, staff.StaffId.ToString(), staff.StaffName, "", role, true);
 
                         // The first failed write stops the loop. Records already written stay on
-                        // the device, and execution still reaches the refresh and re-enable below.
+                        // the device, and execution still reaches the refresh and re-enable below,
+                        // but not the success message.
                         if (result == false)
                         {
                             _ = MessageBox.Show("Error occured while uploading staff record to device!", "Paathshala", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -311,13 +312,22 @@ namespace AttendanceConnector
                     AttendanceClassModelC.axCZKEM1.RefreshData(AttendanceClassModelC.iMachineNumber);
                     AttendanceClassModelC.axCZKEM1.EnableDevice(AttendanceClassModelC.iMachineNumber, true);
 
-                    _ = MessageBox.Show("Staffs record uploaded to device!", "Paathshala", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    if (result)
+                    {
+                        _ = MessageBox.Show("Staffs record uploaded to device!", "Paathshala", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    }
                 }
                 catch (WebException)
                 {
                     AttendanceClassModelC.axCZKEM1.EnableDevice(AttendanceClassModelC.iMachineNumber, true);
                     _ = MessageBox.Show("Sorry unable to connect with cloud server!", "Paathshala", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
+                }
+                catch (Exception exception)
+                {
+                    // A reply that can't be read, or a failed write to the device.
+                    AttendanceClassModelC.axCZKEM1.EnableDevice(AttendanceClassModelC.iMachineNumber, true);
+                    _ = MessageBox.Show(exception.Message, "Paathshala", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }

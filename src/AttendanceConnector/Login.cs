@@ -1,5 +1,7 @@
+using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
+using System.Collections.Specialized;
 using System.Net;
 using System.Text;
 using System.Windows.Forms;
@@ -60,12 +62,13 @@ namespace AttendanceConnector
                     webClient.Headers[HttpRequestHeader.Authorization] = $"Basic {encoded}";
                     // The typed values are sent trimmed, so leading or trailing spaces in the
                     // password are not sent.
-                    webClient.QueryString.Add("UserName", UsernameTextBox.Text.Trim());
-                    webClient.QueryString.Add("Password", PasswordTextBox.Text.Trim());
+                    NameValueCollection values = new NameValueCollection();
+                    values.Add("UserName", UsernameTextBox.Text.Trim());
+                    values.Add("Password", PasswordTextBox.Text.Trim());
 
                     try
                     {
-                        byte[] response = webClient.UploadValues($"{Properties.Settings.Default.ApiLink}/api/Login", "POST", webClient.QueryString);
+                        byte[] response = webClient.UploadValues($"{Properties.Settings.Default.ApiLink}/api/Login", "POST", values);
                         string responseString = Encoding.UTF8.GetString(response);
                         // The reply must be a non-empty JSON array. Only the first element's
                         // UserId, RoleId and IsActive are read.
@@ -91,11 +94,12 @@ namespace AttendanceConnector
 
                         // Login is hidden, not closed, because it is the form passed to
                         // Application.Run, and closing it would end the application. ShowDialog
-                        // blocks until the dashboard closes.
+                        // blocks until the dashboard closes, and Login is shown again then.
                         this.Hide();
 
                         Form1 dashboard = new Form1();
                         dashboard.ShowDialog(this);
+                        this.Show();
                     }
                     catch (WebException wexception)
                     {
@@ -111,6 +115,11 @@ namespace AttendanceConnector
 
                         Settings settings = new Settings();
                         settings.ShowDialog(this);
+                    }
+                    catch (Exception exception) when (exception is JsonReaderException || exception is ArgumentOutOfRangeException)
+                    {
+                        // A reply that is not JSON, or an empty array, is shown as an error.
+                        _ = MessageBox.Show(exception.Message, "Paathshala", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
             }

@@ -15,6 +15,7 @@ namespace StandIns
     public class CloudApi : IDisposable
     {
         public readonly List<JsonElement> Attendance = new List<JsonElement>();
+        public readonly List<Uri> Requests = new List<Uri>();
 
         private readonly StandInData data;
         private readonly HttpListener listener = new HttpListener();
@@ -42,7 +43,8 @@ namespace StandIns
                 }
 
                 string body = new StreamReader(context.Request.InputStream).ReadToEnd();
-                Console.WriteLine($"api: {context.Request.HttpMethod} {context.Request.Url.AbsolutePath} {body}");
+                Console.WriteLine($"api: {context.Request.HttpMethod} {context.Request.Url.PathAndQuery} {body}");
+                Requests.Add(context.Request.Url);
                 int status = 200;
                 object reply = null;
                 switch (context.Request.HttpMethod + " " + context.Request.Url.AbsolutePath)

@@ -10,11 +10,6 @@ namespace zkemkeeper
 {
     public class CZKEMClass
     {
-        /// <summary>
-        /// GetLastError's code after ReadGeneralLogData finds the device's log empty.
-        /// </summary>
-        public const int ErrorNoData = 1;
-
         private TcpClient client;
         private StreamReader reader;
         private StreamWriter writer;
@@ -55,7 +50,7 @@ namespace zkemkeeper
 
         /// <summary>
         /// Reads the whole general log into memory for SSR_GetGeneralLogData. False when the log is
-        /// empty (last error ErrorNoData) or the device does not answer (last error 0).
+        /// empty (last error 0) or the device does not answer (last error -1).
         /// </summary>
         public bool ReadGeneralLogData(int dwMachineNumber)
         {
@@ -69,7 +64,7 @@ namespace zkemkeeper
             {
                 return true;
             }
-            lastError = reply == null ? 0 : ErrorNoData;
+            lastError = reply == null ? -1 : 0;
             return false;
         }
 

@@ -124,5 +124,30 @@ namespace AttendanceConnector.Tests
                 Assert.True(bench.Device.Enabled);
             }
         }
+
+        [Fact]
+        public void FetchDataAndGetStaffsReEnableTheDeviceWhenTheCloudFails()
+        {
+            using (var bench = new TestBench())
+            using (Form1 dashboard = ConnectedDashboard(bench))
+            {
+                Properties.Settings.Default.ApiLink = $"http://127.0.0.1:{TestBench.FreePort()}";
+                TestBench.Click(dashboard, "FetchDataButton");
+                bench.WaitFor(() => bench.Messages.Count == 2);
+                Properties.Settings.Default.ApiLink = TestBench.AnswerOnce("\"0\"");
+                TestBench.Click(dashboard, "FetchDataButton");
+                bench.WaitFor(() => bench.Messages.Count == 3);
+                Assert.True(bench.Device.Enabled);
+                Properties.Settings.Default.ApiLink = TestBench.AnswerOnce("null");
+                TestBench.Click(dashboard, "GetStaffsButton");
+
+                Assert.StartsWith("Error: ", bench.Messages[1]);
+                Assert.Equal("Error: 0", bench.Messages[2]);
+                Assert.Equal(4, bench.Messages.Count);
+                Assert.NotEmpty(bench.Device.Log);
+                Assert.Empty(bench.Device.Users);
+                Assert.True(bench.Device.Enabled);
+            }
+        }
     }
 }

@@ -24,6 +24,8 @@ namespace AttendanceConnector.Tests
 
                 Assert.IsType<Form1>(Assert.Single(bench.Dialogs));
                 Assert.Empty(bench.Messages);
+                Assert.True(login.Visible);
+                Assert.All(bench.Api.Requests, request => Assert.Empty(request.Query));
             }
         }
 
@@ -42,6 +44,9 @@ namespace AttendanceConnector.Tests
                 LogIn(login, "teacher", "teacher-pass");
                 Properties.Settings.Default.Password = "";
                 LogIn(login, "teacher", "teacher-pass");
+                Properties.Settings.Default.Password = bench.Data.SetupPassword;
+                Properties.Settings.Default.ApiLink = TestBench.AnswerOnce("[]");
+                LogIn(login, "teacher", "teacher-pass");
 
                 Assert.Equal(new[]
                 {
@@ -51,7 +56,8 @@ namespace AttendanceConnector.Tests
                     "Invalid username or password!",
                     "The remote server returned an error: (401) Unauthorized.",
                     "Setup details not found! Please setup your attendance connector settings!"
-                }, bench.Messages);
+                }, bench.Messages.Take(6));
+                Assert.Equal(7, bench.Messages.Count);
                 Assert.Equal(new[] { typeof(Settings), typeof(Settings) }, bench.Dialogs.Select(dialog => dialog.GetType()));
             }
         }

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -78,6 +79,26 @@ namespace AttendanceConnector.Tests
             int port = ((IPEndPoint)listener.LocalEndpoint).Port;
             listener.Stop();
             return port;
+        }
+
+        /// <summary>
+        /// Answers the next HTTP request on a free port with the reply as it is, and returns the
+        /// link to use as ApiLink.
+        /// </summary>
+        public static string AnswerOnce(string reply)
+        {
+            string link = $"http://127.0.0.1:{FreePort()}";
+            var listener = new HttpListener();
+            listener.Prefixes.Add(link + "/");
+            listener.Start();
+            listener.BeginGetContext(result =>
+            {
+                HttpListenerContext context = listener.EndGetContext(result);
+                byte[] bytes = Encoding.UTF8.GetBytes(reply);
+                context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                context.Response.Close();
+            }, null);
+            return link;
         }
 
         public static void Click(Form form, string button)

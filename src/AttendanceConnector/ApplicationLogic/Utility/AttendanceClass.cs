@@ -90,51 +90,58 @@ namespace AttendanceConnector.ApplicationLogic.Utility
                 attendanceDataClass.aInOutMode = vInOutMode;
                 attendanceDataClass.adwDate = vdwDate;
                 attendanceDataClasses.Add(attendanceDataClass);
+                vnCount++;
             }
 
-            var apiLink = AttendanceConnector.Properties.Settings.Default.ApiLink;
-            // The API link is checked only after the log has been read. Only the empty string is
-            // caught here.
-            if (apiLink == "")
+            try
             {
-                MessageBox.Show($"API link not found. Please first set the device settings.", "Attendance Connector", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
-            string json = JsonSerializer.Serialize(attendanceDataClasses);
-            var content = new StringContent(json, Encoding.UTF8, "application/json");
-            // Family A and B servers expect the path "/Attendance". Family C uses
-            // "/api/Attendance", so the two route forms must stay distinct.
-            Uri u = new Uri(apiLink + "/Attendance");
-
-            var response = string.Empty;
-
-            using (var client = new HttpClient())
-            {
-                var result = await client.PostAsync(u, content);
-
-                if (result.IsSuccessStatusCode)
+                var apiLink = AttendanceConnector.Properties.Settings.Default.ApiLink;
+                // The API link is checked only after the log has been read. Only the empty string is
+                // caught here.
+                if (apiLink == "")
                 {
-                    response = ((int)result.StatusCode).ToString();
-                    // Only an exact 200 counts as accepted, so any other 2xx status shows an
-                    // error. A non-success status shows no message and falls through to re-enable
-                    // the device.
-                    if(response == "200")
+                    MessageBox.Show($"API link not found. Please first set the device settings.", "Attendance Connector", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
+                string json = JsonSerializer.Serialize(attendanceDataClasses);
+                var content = new StringContent(json, Encoding.UTF8, "application/json");
+                // Family A and B servers expect the path "/Attendance". Family C uses
+                // "/api/Attendance", so the two route forms must stay distinct.
+                Uri u = new Uri(apiLink + "/Attendance");
+
+                var response = string.Empty;
+
+                using (var client = new HttpClient())
+                {
+                    var result = await client.PostAsync(u, content);
+
+                    if (result.IsSuccessStatusCode)
                     {
-                        // The device log is emptied only after the server has confirmed the
-                        // upload, so a failed post leaves the punches on the device for the next
-                        // run.
-                        FK_EmptyGeneralLogData(gnCommHandleIndex);
-                        MessageBox.Show($"Data fetched and send to cloud server!", "Attendance Connector", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    }
-                    else
-                    {
-                        MessageBox.Show($"Error: {response}", "Attendance Connector", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        return;
+                        response = ((int)result.StatusCode).ToString();
+                        // Only an exact 200 counts as accepted, so any other 2xx status shows an
+                        // error. A non-success status shows no message and falls through to re-enable
+                        // the device.
+                        if(response == "200")
+                        {
+                            // The device log is emptied only after the server has confirmed the
+                            // upload, so a failed post leaves the punches on the device for the next
+                            // run.
+                            FK_EmptyGeneralLogData(gnCommHandleIndex);
+                            MessageBox.Show($"Data fetched and send to cloud server!", "Attendance Connector", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        }
+                        else
+                        {
+                            MessageBox.Show($"Error: {response}", "Attendance Connector", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            return;
+                        }
                     }
                 }
             }
-            // Re-enables the device that was disabled at the start of the read.
-            FK_EnableDevice(gnCommHandleIndex, 1);
+            finally
+            {
+                // Re-enables the device that was disabled at the start of the read.
+                FK_EnableDevice(gnCommHandleIndex, 1);
+            }
         }
 
         //<summary> Device model Getting Data from device
@@ -182,40 +189,47 @@ namespace AttendanceConnector.ApplicationLogic.Utility
                 attendanceDataClass.aInOutMode = vInOutMode;
                 attendanceDataClass.adwDate = vdwDate;
                 attendanceDataClasses.Add(attendanceDataClass);
+                vnCount++;
             }
-            var apiLink = AttendanceConnector.Properties.Settings.Default.ApiLink;
-            if (apiLink == "")
+            try
             {
-                MessageBox.Show($"API link not found. Please first set the device settings.", "Attendance Connector", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
-            string json = JsonSerializer.Serialize(attendanceDataClasses);
-            var content = new StringContent(json, Encoding.UTF8, "application/json");
-            Uri u = new Uri(apiLink + "/Attendance");
-
-            var response = string.Empty;
-
-            using (var client = new HttpClient())
-            {
-                var result = await client.PostAsync(u, content);
-
-                if (result.IsSuccessStatusCode)
+                var apiLink = AttendanceConnector.Properties.Settings.Default.ApiLink;
+                if (apiLink == "")
                 {
-                    response = ((int)result.StatusCode).ToString();
-                    if (response == "200")
+                    MessageBox.Show($"API link not found. Please first set the device settings.", "Attendance Connector", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
+                string json = JsonSerializer.Serialize(attendanceDataClasses);
+                var content = new StringContent(json, Encoding.UTF8, "application/json");
+                Uri u = new Uri(apiLink + "/Attendance");
+
+                var response = string.Empty;
+
+                using (var client = new HttpClient())
+                {
+                    var result = await client.PostAsync(u, content);
+
+                    if (result.IsSuccessStatusCode)
                     {
-                        // As with family A, the log is cleared only on an exact 200 response.
-                        AttendanceClassModelB.FK_EmptyGeneralLogData(AttendanceClassModelB.nCommHandleIndex);
-                        MessageBox.Show($"Data fetched and send to cloud server!", "Attendance Connector", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    }
-                    else
-                    {
-                        MessageBox.Show($"Error: {response}", "Attendance Connector", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        return;
+                        response = ((int)result.StatusCode).ToString();
+                        if (response == "200")
+                        {
+                            // As with family A, the log is cleared only on an exact 200 response.
+                            AttendanceClassModelB.FK_EmptyGeneralLogData(AttendanceClassModelB.nCommHandleIndex);
+                            MessageBox.Show($"Data fetched and send to cloud server!", "Attendance Connector", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        }
+                        else
+                        {
+                            MessageBox.Show($"Error: {response}", "Attendance Connector", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            return;
+                        }
                     }
                 }
             }
-            AttendanceClassModelB.FK_EnableDevice(AttendanceClassModelB.nCommHandleIndex, 1);
+            finally
+            {
+                AttendanceClassModelB.FK_EnableDevice(AttendanceClassModelB.nCommHandleIndex, 1);
+            }
         }
 
 
@@ -253,94 +267,104 @@ namespace AttendanceConnector.ApplicationLogic.Utility
             // Disables the device while its log is read, matching the other families. It is
             // enabled again at the end of the method.
             AttendanceClassModelC.axCZKEM1.EnableDevice(AttendanceClassModelC.iMachineNumber, false);
-            // A false result sends control to the error-code branch below, so no upload is
-            // attempted.
-            if (AttendanceClassModelC.axCZKEM1.ReadGeneralLogData(AttendanceClassModelC.iMachineNumber))
+            try
             {
-                //Declare List to hold logs that will be pass as params..
-                List<AttendanceDataClass> attendanceDataClasses = new List<AttendanceDataClass>();
-
-                // SSR_GetGeneralLogData returns false once there are no more records, which ends
-                // the loop. The workcode is passed by ref and is read but not sent.
-                while (AttendanceClassModelC.axCZKEM1.SSR_GetGeneralLogData(AttendanceClassModelC.iMachineNumber, out sdwEnrollNumber, out idwVerifyMode,
-                            out idwInOutMode, out idwYear, out idwMonth, out idwDay, out idwHour, out idwMinute, out idwSecond, ref idwWorkcode))//get records from the memory
+                // A false result sends control to the error-code branch below, so no upload is
+                // attempted.
+                if (AttendanceClassModelC.axCZKEM1.ReadGeneralLogData(AttendanceClassModelC.iMachineNumber))
                 {
-                    iGLCount++;
-                    // The date parts are joined unpadded as year-month-day hour:minute:second and
-                    // then parsed with the current culture. For example, parts 5 and 7 appear as
-                    // "5" and "7", not "05" and "07".
-                    idwLogDate = Convert.ToDateTime(string.Format("{0}-{1}-{2} {3}:{4}:{5}", idwYear.ToString(), idwMonth.ToString(), idwDay.ToString(),
-                        idwHour.ToString(), idwMinute.ToString(), idwSecond.ToString()));
+                    //Declare List to hold logs that will be pass as params..
+                    List<AttendanceDataClass> attendanceDataClasses = new List<AttendanceDataClass>();
 
-                    AttendanceDataClass attendanceDataClass = new AttendanceDataClass();
-                    #region SECRETCODE
-                    attendanceDataClass.SecretCode = "<SECRET_CODE>";
-                    #endregion
-                    attendanceDataClass.anCount = iGLCount;
-                    // The enrollment number comes back as a string. Convert.ToInt32 throws a
-                    // FormatException on non-numeric values and an OverflowException on values
-                    // beyond the int range, which aborts the whole upload.
-                    attendanceDataClass.aSEnrollNumber = Convert.ToInt32(sdwEnrollNumber);
-                    attendanceDataClass.aVerifyMode = idwVerifyMode;
-                    attendanceDataClass.aInOutMode = idwInOutMode;
-                    attendanceDataClass.adwDate = idwLogDate;
-                    attendanceDataClasses.Add(attendanceDataClass);
-                    iIndex++;
-                }
-
-                var apiLink = AttendanceConnector.Properties.Settings.Default.ApiLink;
-                if (apiLink == "")
-                {
-                    MessageBox.Show($"API link not found. Please first set the device settings.", "Attendance Connector", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    return;
-                }
-
-                string json = JsonSerializer.Serialize(attendanceDataClasses);
-                var content = new StringContent(json, Encoding.UTF8, "application/json");
-                Uri u = new Uri(apiLink + "/api/Attendance");
-
-                var response = string.Empty;
-
-                using (var client = new HttpClient())
-                {
-                    // A fixed User-Agent header is sent with family C uploads only.
-                    client.DefaultRequestHeaders.Add("User-Agent", "Mozilla/4.0 (Compatible; Windows NT 5.1; MSIE 6.0) (compatible; MSIE 6.0; Windows NT 5.1; .NET CLR 1.1.4322; .NET CLR 2.0.50727)");
-
-                    var result = await client.PostAsync(u, content);
-
-                    if (result.IsSuccessStatusCode)
+                    // SSR_GetGeneralLogData returns false once there are no more records, which ends
+                    // the loop. The workcode is passed by ref and is read but not sent.
+                    while (AttendanceClassModelC.axCZKEM1.SSR_GetGeneralLogData(AttendanceClassModelC.iMachineNumber, out sdwEnrollNumber, out idwVerifyMode,
+                                out idwInOutMode, out idwYear, out idwMonth, out idwDay, out idwHour, out idwMinute, out idwSecond, ref idwWorkcode))//get records from the memory
                     {
-                        // The family C server replies with a JSON string, and "1" means the upload
-                        // was accepted. Deserialize<string> throws if the body is not a JSON
-                        // string literal.
-                        response = JsonSerializer.Deserialize<string>(await result.Content.ReadAsStringAsync());
-                        if (response == "1")
+                        iGLCount++;
+                        // The date parts are joined unpadded as year-month-day hour:minute:second and
+                        // then parsed with the current culture. For example, parts 5 and 7 appear as
+                        // "5" and "7", not "05" and "07".
+                        idwLogDate = Convert.ToDateTime(string.Format("{0}-{1}-{2} {3}:{4}:{5}", idwYear.ToString(), idwMonth.ToString(), idwDay.ToString(),
+                            idwHour.ToString(), idwMinute.ToString(), idwSecond.ToString()));
+
+                        AttendanceDataClass attendanceDataClass = new AttendanceDataClass();
+                        #region SECRETCODE
+                        attendanceDataClass.SecretCode = "<SECRET_CODE>";
+                        #endregion
+                        attendanceDataClass.anCount = iGLCount;
+                        // The enrollment number comes back as a string. Convert.ToInt32 throws a
+                        // FormatException on non-numeric values and an OverflowException on values
+                        // beyond the int range, which aborts the whole upload.
+                        attendanceDataClass.aSEnrollNumber = Convert.ToInt32(sdwEnrollNumber);
+                        attendanceDataClass.aVerifyMode = idwVerifyMode;
+                        attendanceDataClass.aInOutMode = idwInOutMode;
+                        attendanceDataClass.adwDate = idwLogDate;
+                        attendanceDataClasses.Add(attendanceDataClass);
+                        iIndex++;
+                    }
+
+                    var apiLink = AttendanceConnector.Properties.Settings.Default.ApiLink;
+                    if (apiLink == "")
+                    {
+                        MessageBox.Show($"API link not found. Please first set the device settings.", "Attendance Connector", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        return;
+                    }
+
+                    string json = JsonSerializer.Serialize(attendanceDataClasses);
+                    var content = new StringContent(json, Encoding.UTF8, "application/json");
+                    Uri u = new Uri(apiLink + "/api/Attendance");
+
+                    var response = string.Empty;
+
+                    using (var client = new HttpClient())
+                    {
+                        // A fixed User-Agent header is sent with family C uploads only.
+                        client.DefaultRequestHeaders.Add("User-Agent", "Mozilla/4.0 (Compatible; Windows NT 5.1; MSIE 6.0) (compatible; MSIE 6.0; Windows NT 5.1; .NET CLR 1.1.4322; .NET CLR 2.0.50727)");
+
+                        var result = await client.PostAsync(u, content);
+
+                        if (result.IsSuccessStatusCode)
                         {
-                            // The device log is cleared only after the server returns "1".
-                            AttendanceClassModelC.axCZKEM1.ClearGLog(AttendanceClassModelC.iMachineNumber);
-                            MessageBox.Show($"Data fetched and send to cloud server!", "Attendance Connector", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                        }
-                        else
-                        {
-                            MessageBox.Show($"Error: {response}", "Attendance Connector", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                            return;
+                            // The family C server replies with a JSON string, and "1" means the upload
+                            // was accepted. Deserialize<string> throws if the body is not a JSON
+                            // string literal.
+                            response = JsonSerializer.Deserialize<string>(await result.Content.ReadAsStringAsync());
+                            if (response == "1")
+                            {
+                                // The device log is cleared only after the server returns "1".
+                                AttendanceClassModelC.axCZKEM1.ClearGLog(AttendanceClassModelC.iMachineNumber);
+                                MessageBox.Show($"Data fetched and send to cloud server!", "Attendance Connector", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            }
+                            else
+                            {
+                                MessageBox.Show($"Error: {response}", "Attendance Connector", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                return;
+                            }
                         }
                     }
                 }
-            }
-            else
-            {
-                // The error code decides which message is shown when ReadGeneralLogData returns
-                // false.
-                AttendanceClassModelC.axCZKEM1.GetLastError(ref idwErrorCode);
-                if (idwErrorCode != 0)
-                    MessageBox.Show("All records sync to cloud! No new record was found in device!", "Attendance Connector", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 else
-                    MessageBox.Show($"Error: {"<b>Attendance device is not connected!</b>"} | Unable to fetch data from device.", "Attendance Connector", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                {
+                    // The error code decides which message is shown when ReadGeneralLogData returns
+                    // false.
+                    AttendanceClassModelC.axCZKEM1.GetLastError(ref idwErrorCode);
+                    if (idwErrorCode == 0)
+                        MessageBox.Show("All records sync to cloud! No new record was found in device!", "Attendance Connector", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    else
+                        MessageBox.Show($"Error: {"<b>Attendance device is not connected!</b>"} | Unable to fetch data from device.", "Attendance Connector", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             }
-            // Re-enables the device on every path that reaches here. The early returns skip this
-            // call.
-            AttendanceClassModelC.axCZKEM1.EnableDevice(AttendanceClassModelC.iMachineNumber, true);
+            catch (Exception exception)
+            {
+                MessageBox.Show($"Error: {exception.Message}", "Attendance Connector", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                // Re-enables the device on every path, the early returns and a failed read or upload
+                // included.
+                AttendanceClassModelC.axCZKEM1.EnableDevice(AttendanceClassModelC.iMachineNumber, true);
+            }
         }
 
         #endregion
