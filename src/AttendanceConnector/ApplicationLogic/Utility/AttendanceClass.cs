@@ -55,7 +55,7 @@ namespace AttendanceConnector.ApplicationLogic.Utility
             vnResultCode = FK_EnableDevice(gnCommHandleIndex, 0);
             if (vnResultCode == 0)
             {
-                MessageBox.Show($"Error: {"<b>Attendance device is not connected!</b>"}", "Attendance Connector", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show($"Error: {GlobalConstants.gstrNoDevice}", "Attendance Connector", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
             // A read mark of 0 is passed to the DLL as it stands. Its meaning is defined by
@@ -160,7 +160,7 @@ namespace AttendanceConnector.ApplicationLogic.Utility
             vnResultCode = AttendanceClassModelB.FK_EnableDevice(AttendanceClassModelB.nCommHandleIndex, 0);
             if (vnResultCode == 0)
             {
-                MessageBox.Show($"Error: {"<b>Attendance device is not connected!</b>"}", "Attendance Connector", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show($"Error: {GlobalConstants.gstrNoDevice}", "Attendance Connector", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
             int vnReadMark = 0;
@@ -261,7 +261,7 @@ namespace AttendanceConnector.ApplicationLogic.Utility
             // enable call.
             if (!AttendanceClassModelC.bIsConnected)
             {
-                MessageBox.Show($"Error: {"<b>Attendance device is not connected!</b>"}", "Attendance Connector", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show($"Error: {GlobalConstants.gstrNoDevice}", "Attendance Connector", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             // Disables the device while its log is read, matching the other families. It is
@@ -352,7 +352,7 @@ namespace AttendanceConnector.ApplicationLogic.Utility
                     if (idwErrorCode == 0)
                         MessageBox.Show("All records sync to cloud! No new record was found in device!", "Attendance Connector", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     else
-                        MessageBox.Show($"Error: {"<b>Attendance device is not connected!</b>"} | Unable to fetch data from device.", "Attendance Connector", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show($"Error: {GlobalConstants.gstrNoDevice} | Unable to fetch data from device.", "Attendance Connector", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             catch (Exception exception)
