@@ -32,7 +32,7 @@ namespace AttendanceConnector
             DeviceConnectionStatusLabel.Visible = true;
             DeviceConnectionStatusLabel.Text = "Connecting device, please wait...";
 
-            int nRet = 0;
+            int nMachineNo = 0;
             int nNetPort;
             Int32 deviceLic;
             string DeviceIP;
@@ -65,7 +65,7 @@ namespace AttendanceConnector
                 _ = MessageBox.Show("Device setting not found. Please first set the device settings.", "Paathshala", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 			}
             else {
-                nRet = 1;
+                nMachineNo = 1;
 				// Convert.ToInt32 throws FormatException on non-numeric text and nothing here
 				// catches it, so license, port, password and timeout must be saved as plain
 				// integers.
@@ -78,12 +78,12 @@ namespace AttendanceConnector
 				nNetPassword = Convert.ToInt32(deviceDataSourceAttr[4]);
 				nNetTimeout = Convert.ToInt32(deviceDataSourceAttr[5]);
 
-				int nMachineNo = 0;
+				int nProtocolType = (int)enumProtocolType.PROTOCOL_TCPIP;
                 if (GlobalConstants.deviceModel == "A")
                 {
                     AttendanceClassModelB.FK_DisConnect(AttendanceClass.gnCommHandleIndex);
                     AttendanceClass.FK_EnableDevice(AttendanceClass.gnCommHandleIndex, 1);
-                    AttendanceClass.gnCommHandleIndex = AttendanceClass.FK_ConnectNet(nRet, DeviceIP, nNetPort, nNetTimeout, nMachineNo, nNetPassword, deviceLic);
+                    AttendanceClass.gnCommHandleIndex = AttendanceClass.FK_ConnectNet(nMachineNo, DeviceIP, nNetPort, nNetTimeout, nProtocolType, nNetPassword, deviceLic);
 
                     // Only a positive handle counts as connected. Zero or a negative value is
                     // reported to the user as the error code.
@@ -117,7 +117,7 @@ namespace AttendanceConnector
                     // attempt does not leave a previous session open.
                     AttendanceClassModelB.FK_DisConnect(AttendanceClassModelB.nCommHandleIndex);
                     AttendanceClassModelB.FK_EnableDevice(AttendanceClassModelB.nCommHandleIndex, 1);
-	                AttendanceClassModelB.nCommHandleIndex = AttendanceClassModelB.FK_ConnectNet(nRet, DeviceIP, nNetPort, nNetTimeout, nMachineNo, nNetPassword, deviceLic);
+	                AttendanceClassModelB.nCommHandleIndex = AttendanceClassModelB.FK_ConnectNet(nMachineNo, DeviceIP, nNetPort, nNetTimeout, nProtocolType, nNetPassword, deviceLic);
 
                     if (AttendanceClassModelB.nCommHandleIndex > 0)
                     {
