@@ -72,7 +72,7 @@ namespace AttendanceConnector
 				deviceLic = Convert.ToInt32(deviceDataSourceAttr[1]);
 				// Written before the branches so that later button handlers see the model this
 				// connection used.
-				GlobalConstants.deviceModel = Convert.ToString(deviceDataSourceAttr[6]);
+				GlobalConstants.deviceModel = deviceDataSourceAttr[6];
 				DeviceIP = deviceDataSourceAttr[2];
 				nNetPort = Convert.ToInt32(deviceDataSourceAttr[3]);
 				nNetPassword = Convert.ToInt32(deviceDataSourceAttr[4]);
@@ -237,7 +237,7 @@ namespace AttendanceConnector
         {
             if (!AttendanceClassModelC.bIsConnected)
             {
-                _ = MessageBox.Show(string.Format("{0}", GlobalConstants.gstrNoDevice), "Paathshala", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                _ = MessageBox.Show(GlobalConstants.gstrNoDevice, "Paathshala", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
 
