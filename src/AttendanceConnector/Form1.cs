@@ -277,9 +277,9 @@ namespace AttendanceConnector
                     // System.Text.Json matches property names case-sensitively by default, so the
                     // response keys must match AttendanceStaff's property names exactly. An empty
                     // array writes nothing and still reports success.
-                    var stuffs = JsonSerializer.Deserialize<System.Collections.Generic.List<AttendanceStaff>>(responseString);
+                    var staffs = JsonSerializer.Deserialize<System.Collections.Generic.List<AttendanceStaff>>(responseString);
 
-                    foreach (var staff in stuffs)
+                    foreach (var staff in staffs)
                     {
                         result = false;
 
